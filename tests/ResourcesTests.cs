@@ -1,5 +1,4 @@
 using System.Globalization;
-using MyHarmonyUpdate.Resources;
 using Xunit;
 
 namespace MyHarmonyUpdate.Tests {
